@@ -9,7 +9,6 @@ namespace wssDigiDoc {
     using Microsoft.SharePoint.Administration;
     using Microsoft.SharePoint.Utilities;
     using Microsoft.SharePoint.WebControls;
-    using Microsoft.SharePoint.WebPartPages;
 
     /// <summary>
     /// Adds the menu script and, when the feature property is set, a global saveAsSystemUser

@@ -147,7 +147,7 @@ namespace wssDigiDoc
             sb.Append("<DataFile ContentType=\"");
             sb.Append("EMBEDDED_BASE64");
             sb.Append("\" Filename=\"");
-            sb.Append(fileDat.Filename);
+            sb.Append(System.Security.SecurityElement.Escape(fileDat.Filename));
             sb.Append("\" Id=\"");
             sb.Append(fileDat.Id);
             sb.Append("\" MimeType=\"");
@@ -311,6 +311,7 @@ namespace wssDigiDoc
             XmlReader xr = new XmlTextReader(inDoc) { XmlResolver = null };
             XmlDocument doc = new XmlDocument();
             doc.PreserveWhitespace = true;
+            doc.XmlResolver = null;
             doc.Load(xr);
 
             return removeData(doc.OuterXml);
@@ -327,6 +328,7 @@ namespace wssDigiDoc
             XmlReader xr = new XmlTextReader(inDoc) { XmlResolver = null };
             XmlDocument doc = new XmlDocument();
             doc.PreserveWhitespace = true;
+            doc.XmlResolver = null;
             doc.Load(xr);
 
             XmlElement nodeDoc;

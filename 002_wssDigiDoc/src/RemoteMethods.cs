@@ -15,7 +15,6 @@ using System.Security.Cryptography.X509Certificates;
 using Microsoft.SharePoint;
 using Microsoft.SharePoint.WebControls;
 using System.Web.UI.WebControls;
-using Microsoft.SharePoint.WebPartPages;
 using Microsoft.SharePoint.Utilities;
 
 

@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using Dalvolor.DigiDoc.v1_3;
 using System.Web.Services.Protocols;
 using Microsoft.SharePoint;
 using Microsoft.SharePoint.WebControls;

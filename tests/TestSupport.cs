@@ -2,6 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using DigiDocServiceStandIn;
 using Microsoft.SharePoint;
 using Microsoft.SharePoint.Administration;
 using Microsoft.SharePoint.Utilities;
@@ -11,6 +14,7 @@ namespace wssDigiDoc.Tests
     static class TestSupport
     {
         public static readonly Guid FeatureId = new Guid("2889137A-14BF-422c-B2D8-5E1F41B33480");
+        static readonly Lazy<string> serviceUrl = new Lazy<string>(StartService);
 
         static TestSupport()
         {
@@ -28,6 +32,40 @@ namespace wssDigiDoc.Tests
             SPSite site = new SPSite("http://test-" + Guid.NewGuid().ToString("N"));
             site.WebApplication.IisSettings[SPUrlZone.Default].Path = new DirectoryInfo(webRoot);
             return site;
+        }
+
+        /// <summary>
+        /// A new site with the feature active and DigiDocServiceUrl pointing at the DigiDocService
+        /// replacement, which is started on a free loopback port on first use.
+        /// </summary>
+        public static SPSite NewSignatureSite()
+        {
+            SPSite site = NewSite();
+            site.Features.Add(FeatureId).Properties["DigiDocServiceUrl"].Value = serviceUrl.Value;
+            return site;
+        }
+
+        static string StartService()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            string url = "http://127.0.0.1:" + port + "/DigiDocService";
+            new Server(url).Start();
+            return url;
+        }
+
+        public static SPFile AddDocument(SPSite site, string name, byte[] content)
+        {
+            SPWeb web = site.OpenWeb();
+            SPUser system = web.AllUsers.GetByID(1);
+            return web.GetFolder("Shared Documents").Files.Add(name, content, system, system, DateTime.Now, DateTime.Now);
+        }
+
+        public static byte[] Sample(string name)
+        {
+            return File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name));
         }
 
         public static string GlobalResources(SPSite site)

@@ -16,6 +16,12 @@ namespace wssDigiDoc.Tests
         public static readonly Guid FeatureId = new Guid("2889137A-14BF-422c-B2D8-5E1F41B33480");
         static readonly Lazy<string> serviceUrl = new Lazy<string>(StartService);
 
+        /// <summary>The DigiDocService replacement, started on a free loopback port on first use.</summary>
+        public static string ServiceUrl
+        {
+            get { return serviceUrl.Value; }
+        }
+
         static TestSupport()
         {
             Environment.SetEnvironmentVariable(SPUtility.SetupRootVariable, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "12"));
@@ -36,12 +42,12 @@ namespace wssDigiDoc.Tests
 
         /// <summary>
         /// A new site with the feature active and DigiDocServiceUrl pointing at the DigiDocService
-        /// replacement, which is started on a free loopback port on first use.
+        /// replacement.
         /// </summary>
         public static SPSite NewSignatureSite()
         {
             SPSite site = NewSite();
-            site.Features.Add(FeatureId).Properties["DigiDocServiceUrl"].Value = serviceUrl.Value;
+            site.Features.Add(FeatureId).Properties["DigiDocServiceUrl"].Value = ServiceUrl;
             return site;
         }
 

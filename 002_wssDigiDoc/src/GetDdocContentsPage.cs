@@ -36,7 +36,9 @@ namespace wssDigiDoc
       // Generic type so the browser saves the file instead of opening it.
       Response.ContentType = "application/x-unknown";
       Response.AppendHeader("Content-Disposition", "attachment; filename=\"" + fileName + "\"");
-      Response.BinaryWrite(contents);
+      // Mono's response stream refuses an empty buffer, so an unknown id writes nothing.
+      if (contents.Length > 0)
+        Response.BinaryWrite(contents);
       Response.Flush();
     }
 

@@ -39,6 +39,11 @@ namespace Microsoft.SharePoint
             properties.Add(property.Name, property);
         }
 
+        public void Delete(string propertyName)
+        {
+            properties.Remove(propertyName);
+        }
+
         // Properties are kept in memory as they are set, so there is nothing more to save.
         public void Update()
         {

@@ -102,6 +102,43 @@ namespace wssDigiDoc.Example
                 .Select(c => item.Fields.ContainsField(c) ? Convert.ToString(item[c]) : "(no column)").ToArray();
         }
 
+        /// <summary>
+        /// Calls each RemoteMethods method once on a document of Shared Documents; gives what each
+        /// returned and the state of the files after it.
+        /// </summary>
+        public string[] CallRemoteMethods(string fileUrl, byte[] newContent)
+        {
+            var lines = new List<string>();
+            string folder = "Shared Documents", name = Path.GetFileNameWithoutExtension(fileUrl), extension = Path.GetExtension(fileUrl);
+            string copy = "/" + folder + "/" + name + "-copy" + extension, version = "/" + folder + "/" + name + "-v2" + extension;
+            string moved = "/" + folder + "/" + name + "-moved" + extension;
+            using (RemoteMethods remote = new RemoteMethods())
+            {
+                byte[] original = new SPSite(SiteUrl).OpenWeb().GetFile(fileUrl).OpenBinary();
+                lines.Add("CopyFile: " + remote.CopyFile(SiteUrl, folder, Path.GetFileName(copy), original, fileUrl, true));
+                lines.Add("  " + State(copy));
+                lines.Add("CreateNewVersion: " + remote.CreateNewVersion(SiteUrl, folder, Path.GetFileName(version), newContent, fileUrl, 1));
+                lines.Add("  " + State(fileUrl));
+                lines.Add("  " + State(version));
+                lines.Add("MoveFile: " + remote.MoveFile(SiteUrl, folder, Path.GetFileName(moved), version, 1));
+                lines.Add("  " + State(moved));
+                lines.Add("SetDDOCFields: " + remote.SetDDOCFields(SiteUrl, moved, "OK", "Set by the start\n", DateTime.Now));
+                lines.Add("  " + State(moved));
+                lines.Add("DeleteFile: " + remote.DeleteFile(SiteUrl, copy));
+                lines.Add("  " + State(copy));
+            }
+            return lines.ToArray();
+        }
+
+        string State(string fileUrl)
+        {
+            SPFile file = new SPSite(SiteUrl).OpenWeb().GetFile(fileUrl);
+            if (!file.Exists)
+                return fileUrl + ": does not exist";
+            return fileUrl + ": " + file.OpenBinary().Length + " bytes, created by " + file.Author.Name + ", modified by " + file.ModifiedBy.Name
+                + ", " + string.Join(" | ", Columns(fileUrl)).Replace("\n", "; ");
+        }
+
         public Response Get(string pathAndQuery)
         {
             return Send("GET", pathAndQuery, null);

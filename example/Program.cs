@@ -69,6 +69,10 @@ namespace wssDigiDoc.Example
                     Console.WriteLine("  Downloaded " + name + ", " + file.Body.Length + " bytes");
                 }
             }
+
+            Console.WriteLine("== RemoteMethods on " + urls[0]);
+            foreach (string line in host.CallRemoteMethods(urls[0], File.ReadAllBytes(args[Math.Min(2, args.Length - 1)])))
+                Console.WriteLine(line);
             return 0;
         }
 

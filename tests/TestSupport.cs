@@ -82,8 +82,13 @@ namespace wssDigiDoc.Tests
         /// <summary>The messages that a source wrote to the Application event log.</summary>
         public static string[] EventLogMessages(string source)
         {
+            return EventLogEntries(source).Select(e => e.Message).ToArray();
+        }
+
+        public static EventLogEntry[] EventLogEntries(string source)
+        {
             using (EventLog log = new EventLog("Application"))
-                return log.Entries.Cast<EventLogEntry>().Where(e => e.Source == source).Select(e => e.Message).ToArray();
+                return log.Entries.Cast<EventLogEntry>().Where(e => e.Source == source).ToArray();
         }
     }
 }

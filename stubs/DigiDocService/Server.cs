@@ -50,47 +50,57 @@ namespace DigiDocServiceStandIn
 
         void Answer(HttpListenerContext context)
         {
-            MemoryStream body = new MemoryStream();
-            XmlWriter writer = XmlWriter.Create(body, new XmlWriterSettings { Encoding = new UTF8Encoding(false) });
-            writer.WriteStartElement("soap", "Envelope", SoapNamespace);
-            writer.WriteStartElement("soap", "Body", SoapNamespace);
+            byte[] body;
             try
             {
                 XmlDocument request = new XmlDocument();
                 request.XmlResolver = null;
                 request.Load(context.Request.InputStream);
                 XmlElement call = FirstChild(FirstChild(request.DocumentElement, "Body"), null);
-                writer.WriteStartElement("d", call.LocalName + "Response", ServiceNamespace);
-                if (call.LocalName == "StartSession")
-                    StartSession(call, writer);
-                else if (call.LocalName == "CloseSession")
-                    CloseSession(call, writer);
-                else
-                    throw new FaultException("Unknown operation " + call.LocalName);
-                writer.WriteEndElement();
+                body = Envelope(writer =>
+                {
+                    writer.WriteStartElement("d", call.LocalName + "Response", ServiceNamespace);
+                    if (call.LocalName == "StartSession")
+                        StartSession(call, writer);
+                    else if (call.LocalName == "CloseSession")
+                        CloseSession(call, writer);
+                    else
+                        throw new FaultException("Unknown operation " + call.LocalName);
+                    writer.WriteEndElement();
+                });
             }
             catch (Exception e)
             {
-                body.SetLength(0);
-                writer = XmlWriter.Create(body, new XmlWriterSettings { Encoding = new UTF8Encoding(false) });
-                writer.WriteStartElement("soap", "Envelope", SoapNamespace);
-                writer.WriteStartElement("soap", "Body", SoapNamespace);
-                writer.WriteStartElement("soap", "Fault", SoapNamespace);
-                writer.WriteElementString("faultcode", e is FaultException || e is XmlException ? "soap:Client" : "soap:Server");
-                writer.WriteElementString("faultstring", e.Message);
-                writer.WriteStartElement("detail");
-                writer.WriteElementString("message", e.Message);
-                writer.WriteEndElement();
-                writer.WriteEndElement();
+                body = Envelope(writer =>
+                {
+                    writer.WriteStartElement("soap", "Fault", SoapNamespace);
+                    writer.WriteElementString("faultcode", e is FaultException || e is XmlException ? "soap:Client" : "soap:Server");
+                    writer.WriteElementString("faultstring", e.Message);
+                    writer.WriteStartElement("detail");
+                    writer.WriteElementString("message", e.Message);
+                    writer.WriteEndElement();
+                    writer.WriteEndElement();
+                });
                 context.Response.StatusCode = 500;
             }
-            writer.WriteEndElement();
-            writer.WriteEndElement();
-            writer.Flush();
             context.Response.ContentType = "text/xml; charset=utf-8";
             context.Response.ContentLength64 = body.Length;
-            context.Response.OutputStream.Write(body.GetBuffer(), 0, (int)body.Length);
+            context.Response.OutputStream.Write(body, 0, body.Length);
             context.Response.Close();
+        }
+
+        static byte[] Envelope(Action<XmlWriter> writeBody)
+        {
+            MemoryStream envelope = new MemoryStream();
+            using (XmlWriter writer = XmlWriter.Create(envelope, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))
+            {
+                writer.WriteStartElement("soap", "Envelope", SoapNamespace);
+                writer.WriteStartElement("soap", "Body", SoapNamespace);
+                writeBody(writer);
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+            }
+            return envelope.ToArray();
         }
 
         void StartSession(XmlElement call, XmlWriter writer)

@@ -8,11 +8,7 @@ namespace Microsoft.SharePoint.Administration
 {
     public enum SPUrlZone
     {
-        Default,
-        Intranet,
-        Internet,
-        Custom,
-        Extranet
+        Default
     }
 
     public class SPIisSettings

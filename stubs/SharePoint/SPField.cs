@@ -7,11 +7,9 @@ namespace Microsoft.SharePoint
 {
     public enum SPFieldType
     {
-        Invalid,
         Text,
         Note,
         DateTime,
-        Counter,
         Computed,
         User,
         ContentTypeId

@@ -8,10 +8,8 @@ namespace Microsoft.SharePoint
     {
         ItemAdding,
         ItemUpdating,
-        ItemDeleting,
         ItemAdded,
-        ItemUpdated,
-        ItemDeleted
+        ItemUpdated
     }
 
     public class SPItemEventProperties

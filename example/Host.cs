@@ -71,6 +71,8 @@ namespace wssDigiDoc.Example
 
         static string[] GlobalResourcesMessages()
         {
+            // Mono's local event log makes the Application log only with its first entry
+            if (!EventLog.Exists("Application")) return new string[0];
             using (EventLog log = new EventLog("Application"))
                 return log.Entries.Cast<EventLogEntry>().Where(e => e.Source == "GlobalResourcesManager").Select(e => e.Message).ToArray();
         }

@@ -71,10 +71,16 @@ namespace wssDigiDoc.Example
 
         static string[] GlobalResourcesMessages()
         {
+            return EventLogEntries("GlobalResourcesManager").Select(e => e.Message).ToArray();
+        }
+
+        /// <summary>What a source wrote to the Application event log.</summary>
+        public static EventLogEntry[] EventLogEntries(string source)
+        {
             // Mono's local event log makes the Application log only with its first entry
-            if (!EventLog.Exists("Application")) return new string[0];
+            if (!EventLog.Exists("Application")) return new EventLogEntry[0];
             using (EventLog log = new EventLog("Application"))
-                return log.Entries.Cast<EventLogEntry>().Where(e => e.Source == "GlobalResourcesManager").Select(e => e.Message).ToArray();
+                return log.Entries.Cast<EventLogEntry>().Where(e => e.Source == source).ToArray();
         }
 
         /// <summary>The feature's properties, as "name = value".</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using wssDigiDoc.Example;
 using Xunit;
 
 namespace wssDigiDoc.Tests
@@ -18,7 +19,7 @@ namespace wssDigiDoc.Tests
             logger.LogInformative("informative {0}", mark);
             logger.LogError(LoggerEvents.CopyFileError, new InvalidOperationException("broken"), "copy of {0} failed", mark);
 
-            EventLogEntry[] entries = TestSupport.EventLogEntries(source).Where(e => e.Message.Contains(mark)).ToArray();
+            EventLogEntry[] entries = Host.EventLogEntries(source).Where(e => e.Message.Contains(mark)).ToArray();
             EventLogEntry error = Assert.Single(entries);
             Assert.Equal(EventLogEntryType.Error, error.EntryType);
             Assert.Equal((long)LoggerEvents.CopyFileError, error.InstanceId);

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -8,6 +7,7 @@ using DigiDocServiceStandIn;
 using Microsoft.SharePoint;
 using Microsoft.SharePoint.Administration;
 using Microsoft.SharePoint.Utilities;
+using wssDigiDoc.Example;
 
 namespace wssDigiDoc.Tests
 {
@@ -82,13 +82,7 @@ namespace wssDigiDoc.Tests
         /// <summary>The messages that a source wrote to the Application event log.</summary>
         public static string[] EventLogMessages(string source)
         {
-            return EventLogEntries(source).Select(e => e.Message).ToArray();
-        }
-
-        public static EventLogEntry[] EventLogEntries(string source)
-        {
-            using (EventLog log = new EventLog("Application"))
-                return log.Entries.Cast<EventLogEntry>().Where(e => e.Source == source).ToArray();
+            return Host.EventLogEntries(source).Select(e => e.Message).ToArray();
         }
     }
 }

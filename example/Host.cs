@@ -155,7 +155,7 @@ namespace wssDigiDoc.Example
         /// <summary>
         /// GETs a page and posts it back as a browser does when its button is clicked: every text
         /// and hidden input, the checked boxes and that button. A change "id=value" sets the input
-        /// whose name ends in that id ("id=" unchecks a box).
+        /// of that name or whose name ends in that id ("id=" unchecks a box).
         /// </summary>
         public Response PostBack(string pathAndQuery, string button, params string[] changes)
         {
@@ -171,7 +171,7 @@ namespace wssDigiDoc.Example
                 foreach (string change in changes)
                 {
                     string[] parts = change.Split(new[] { '=' }, 2);
-                    if (name.EndsWith("$" + parts[0]))
+                    if (name == parts[0] || name.EndsWith("$" + parts[0]))
                         value = type == "checkbox" && parts[1] != "" ? "on" : parts[1];
                 }
                 if (type != "checkbox" || value != "")

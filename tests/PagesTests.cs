@@ -65,6 +65,22 @@ namespace wssDigiDoc.Tests
         }
 
         [Fact]
+        public void TheViewPageShowsTheErrorMessageForAServiceFaultWithoutDetail()
+        {
+            pages.Host.PostBack("/_layouts/ddocsetting.aspx", "theButton", "txtPropValue1=" + TestSupport.FaultWithoutDetailUrl);
+            try
+            {
+                string html = ViewPage(pages.Signed);
+
+                Assert.Equal(Resources.wssDigiDoc.error_SystemErrorOccuredUserMessage, Program.Element(html, "lbErrorMessage"));
+            }
+            finally
+            {
+                pages.Host.PostBack("/_layouts/ddocsetting.aspx", "theButton", "txtPropValue1=" + TestSupport.ServiceUrl);
+            }
+        }
+
+        [Fact]
         public void TheDownloadGivesADataFileOrAnEmptyUnknown()
         {
             string query = "/_layouts/GetDdocContents.aspx?SourceUrl=" + HttpUtility.UrlEncode(pages.Signed) + "&docid=";
@@ -105,6 +121,11 @@ namespace wssDigiDoc.Tests
             Assert.Contains("ShowDebug = True", pages.Host.Properties());
             Assert.Contains("LogDocEvents = False", pages.Host.Properties());
             Assert.Contains("DigiDocServiceUrl = " + TestSupport.ServiceUrl, pages.Host.Properties());
+
+            // A post that does not send back the page's form digest saves nothing.
+            Response forged = pages.Host.PostBack("/_layouts/ddocsetting.aspx", "theButton", "__REQUESTDIGEST=", "cbProp5=");
+            Assert.Equal(500, forged.Status);
+            Assert.Contains("ShowDebug = True", pages.Host.Properties());
             pages.Host.PostBack("/_layouts/ddocsetting.aspx", "theButton", "cbProp5=", "cbProp2=on");
         }
 

@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using DigiDocServiceStandIn;
 using Microsoft.SharePoint;
 using Microsoft.SharePoint.Administration;
@@ -51,14 +53,48 @@ namespace wssDigiDoc.Tests
             return site;
         }
 
-        static string StartService()
+        static string FreeUrl()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
-            string url = "http://127.0.0.1:" + port + "/DigiDocService";
+            return "http://127.0.0.1:" + port + "/DigiDocService";
+        }
+
+        static string StartService()
+        {
+            string url = FreeUrl();
             new Server(url).Start();
+            return url;
+        }
+
+        /// <summary>
+        /// A server on a free loopback port that answers every call with a SOAP fault that has no
+        /// detail element, as SOAP allows.
+        /// </summary>
+        public static readonly string FaultWithoutDetailUrl = StartFaultWithoutDetail();
+
+        static string StartFaultWithoutDetail()
+        {
+            string url = FreeUrl();
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add(url + "/");
+            listener.Start();
+            byte[] fault = Encoding.UTF8.GetBytes("<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><soap:Fault>"
+                + "<faultcode>soap:Server</faultcode><faultstring>Service unavailable</faultstring></soap:Fault></soap:Body></soap:Envelope>");
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    HttpListenerContext context = listener.GetContext();
+                    context.Request.InputStream.CopyTo(Stream.Null);
+                    context.Response.StatusCode = 500;
+                    context.Response.ContentType = "text/xml; charset=utf-8";
+                    context.Response.OutputStream.Write(fault, 0, fault.Length);
+                    context.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
             return url;
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Xml;
 using System.Runtime.InteropServices;
@@ -65,10 +66,12 @@ namespace wssDigiDoc
                         );
 
             // Zero is success for FindMimeFromData. A non-zero result or a null pointer falls back
-            // to the proposed type.
+            // to the proposed type. The returned string is the caller's to free.
             if (ret2 == 0 && outPtr != IntPtr.Zero)
             {
-                return Marshal.PtrToStringUni(outPtr);
+                ret = Marshal.PtrToStringUni(outPtr);
+                Marshal.FreeCoTaskMem(outPtr);
+                return ret;
             }
             else
             {
@@ -149,9 +152,9 @@ namespace wssDigiDoc
             sb.Append("\" Filename=\"");
             sb.Append(System.Security.SecurityElement.Escape(fileDat.Filename));
             sb.Append("\" Id=\"");
-            sb.Append(fileDat.Id);
+            sb.Append(System.Security.SecurityElement.Escape(fileDat.Id));
             sb.Append("\" MimeType=\"");
-            sb.Append(fileDat.MimeType);
+            sb.Append(System.Security.SecurityElement.Escape(fileDat.MimeType));
             sb.Append("\" Size=\"");
             sb.Append(fileDat.Size);
             sb.Append("\" xmlns=\"");
@@ -210,7 +213,8 @@ namespace wssDigiDoc
 
             String xpath = "/dd:DataFile[@Id='{0}']";
 
-            foreach (XmlNode origNode in datafiles)
+            // A copy of the list, as replacing nodes would end a walk of the live one.
+            foreach (XmlNode origNode in datafiles.Cast<XmlNode>().ToArray())
             {
                 XmlElement origDfElement = (XmlElement)origNode;
 
@@ -284,9 +288,9 @@ namespace wssDigiDoc
 
                 xnode.Attributes["ContentType"].Value = "HASHCODE";
 
-                XmlAttribute attrDigestType = doc.CreateAttribute("dd:DigestType");
+                XmlAttribute attrDigestType = doc.CreateAttribute("DigestType");
                 attrDigestType.Value = "SHA1";
-                XmlAttribute attrDigestValue = doc.CreateAttribute("dd:DigestValue");
+                XmlAttribute attrDigestValue = doc.CreateAttribute("DigestValue");
                 attrDigestValue.Value = computeSHA1Hash(fileDat, ref fileContents);
 
                 Console.WriteLine("hash " + attrDigestValue.Value);

@@ -29,8 +29,8 @@ namespace wssDigiDoc
             SPFieldCollection fCollection = spFile.Item.ParentList.Fields;
             if (!fCollection.ContainsField(fName))
             {
-                //check in site
-                using (SPWeb w = spFile.Item.ParentList.ParentWeb)
+                //check in site; the list's own web, so it stays open
+                SPWeb w = spFile.Item.ParentList.ParentWeb;
                 {
                     if (!w.Fields.ContainsField(fName)) return;
                     sField = w.Fields.GetField(fName);
@@ -48,17 +48,21 @@ namespace wssDigiDoc
         }
         public bool SetDDOCFields(string siteID, string fileUrl, string okstatus, string signers, DateTime signingtime)
         {
-            SPSite Site = new SPSite(siteID);
-            Site.CatchAccessDeniedException = false;
-            SPWeb Web = Site.OpenWeb();
-            SPFile spFile = Web.GetFile(fileUrl);
-            updateField(ref spFile, "SignatureStatus", okstatus);
-            updateField(ref spFile, "DigitalSigners", signers);
-            updateField(ref spFile, "TimeLastSigned", signingtime.ToLocalTime());
-            
-            spFile.Item.SystemUpdate(false);
+            using (SPSite Site = new SPSite(siteID))
+            {
+                Site.CatchAccessDeniedException = false;
+                using (SPWeb Web = Site.OpenWeb())
+                {
+                    SPFile spFile = Web.GetFile(fileUrl);
+                    updateField(ref spFile, "SignatureStatus", okstatus);
+                    updateField(ref spFile, "DigitalSigners", signers);
+                    updateField(ref spFile, "TimeLastSigned", signingtime.ToLocalTime());
 
-            return true;
+                    spFile.Item.SystemUpdate(false);
+
+                    return true;
+                }
+            }
         }
         
         public string MoveFile(string siteID, string folderID, string filename, string originalFileUrl, int userID)
@@ -66,14 +70,16 @@ namespace wssDigiDoc
             int stage = 0;
             string args = "params: siteID: '" + siteID + "' folderID: '" + folderID + "' filename: '" + filename
                                 + "' userID:" + userID.ToString();
+            SPSite Site = null;
+            SPWeb Web = null;
 
             try
             {
             // Create a reference to the Site and get its ID. 
-                SPSite Site = new SPSite(siteID);
+                Site = new SPSite(siteID);
                 Site.CatchAccessDeniedException = false;
             // Create a reference to the Web and its ID. 
-            SPWeb Web = Site.OpenWeb();
+            Web = Site.OpenWeb();
             //get ddoc file
             SPFile spFile = Web.GetFile(originalFileUrl);
                 
@@ -105,9 +111,14 @@ namespace wssDigiDoc
                 
             catch (System.Exception ex)
             {
-                Logger.Instance.LogError(LoggerEvents.MoveFileError, ex, args + "\n stage: {0}\n", stage);
+                Logger.Instance.LogError(LoggerEvents.MoveFileError, ex, "{0}\n stage: {1}\n", args, stage);
                 return args + "\n stage" + stage + "\n" + ex.Message + "\n" + ex.Source + "\n" + ex.StackTrace;
 				
+            }
+            finally
+            {
+                if (Web != null) Web.Dispose();
+                if (Site != null) Site.Dispose();
             }
             return "ok";
         }
@@ -118,13 +129,15 @@ namespace wssDigiDoc
             int stage = 0;
             
             WindowsIdentity currentUser = WindowsIdentity.GetCurrent();
+            SPSite Site = null;
+            SPWeb Web = null;
             try
             {
                 // Create a reference to the Site and get its ID. 
-                SPSite Site = new SPSite(siteID);
+                Site = new SPSite(siteID);
                 Site.CatchAccessDeniedException = false;
                 // Create a reference to the Web and its ID. 
-                SPWeb Web = Site.OpenWeb();
+                Web = Site.OpenWeb();
                 //get file
                 SPFile spFile = Web.GetFile(originalFileUrl);
                 try{
@@ -142,6 +155,11 @@ namespace wssDigiDoc
             {
                 throw new System.ApplicationException(currentUser.Name + "\n" + args + "\n" + stage + "\n" + ex.Message + "\n" + ex.Source + "\n" + ex.StackTrace, ex);
             }
+            finally
+            {
+                if (Web != null) Web.Dispose();
+                if (Site != null) Site.Dispose();
+            }
             return "ok";
         }
         public string CreateNewVersion(string siteID, string folderID, string filename, byte[] binary, string originalFileUrl, int userID)
@@ -149,17 +167,19 @@ namespace wssDigiDoc
             int stage = 0;
             string args = "params: siteID: '" + siteID + "' folderID: '" + folderID + "' filename: '" + filename
                                 + "' userID:" + userID.ToString();
+            SPSite Site = null;
+            SPWeb Web = null;
 
             try
             {
                 // Create a reference to the Site and get its ID. 
-                SPSite Site = new SPSite(siteID);
+                Site = new SPSite(siteID);
                 stage = 1;
                 args += " site.ID: '" + Site.ID.ToString() + "' site.url:'" + Site.Url + "' ";
                 Site.CatchAccessDeniedException = false;
                 stage = 2;
                 // Create a reference to the Web and its ID. 
-                SPWeb Web = Site.OpenWeb();
+                Web = Site.OpenWeb();
                 stage = 3;
                 args += " web.name: '" + Web.Name + "' web.url:'" + Web.Url + "' ";
 
@@ -202,8 +222,13 @@ namespace wssDigiDoc
 
             catch (System.Exception ex)
             {
-                Logger.Instance.LogError(LoggerEvents.CreateNewVersionError, ex, args + "\n stage: {0}\n", stage);
+                Logger.Instance.LogError(LoggerEvents.CreateNewVersionError, ex, "{0}\n stage: {1}\n", args, stage);
                 return args + "\n stage" + stage + "\n" + ex.Message + "\n" + ex.Source + "\n" + ex.StackTrace;
+            }
+            finally
+            {
+                if (Web != null) Web.Dispose();
+                if (Site != null) Site.Dispose();
             }
 
         }
@@ -213,17 +238,19 @@ namespace wssDigiDoc
             string args = "params: siteID: '" + siteID + "' folderID: '" + folderID + "' filename: '" + filename
                                 + "' originalFileUrl: '" + originalFileUrl + "'";
             int stage = 0;
+            SPSite Site = null;
+            SPWeb Web = null;
 
             try
             {
                 // Create a reference to the Site and get its ID. 
-                SPSite Site = new SPSite(siteID);
+                Site = new SPSite(siteID);
                 stage = 1;
                 args += " site.ID: '" + Site.ID.ToString() + "' site.url:'" + Site.Url + "' ";
                 Site.CatchAccessDeniedException = false;
                 stage = 2;
                 // Create a reference to the Web and its ID. 
-                SPWeb Web = Site.OpenWeb();
+                Web = Site.OpenWeb();
                 stage = 3;
                 args += " web.name: '" + Web.Name + "' web.url:'" + Web.Url + "' ";
 
@@ -251,8 +278,13 @@ namespace wssDigiDoc
 
             catch (System.Exception ex)
             {
-                Logger.Instance.LogError(LoggerEvents.CopyFileError, ex, args + "\n stage: {0}\n", stage);
+                Logger.Instance.LogError(LoggerEvents.CopyFileError, ex, "{0}\n stage: {1}\n", args, stage);
                 return args + "\n" + stage + "\n" + ex.Message + "\n" + ex.Source + "\n" + ex.StackTrace;
+            }
+            finally
+            {
+                if (Web != null) Web.Dispose();
+                if (Site != null) Site.Dispose();
             }
 
         }

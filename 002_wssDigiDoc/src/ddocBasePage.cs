@@ -107,11 +107,11 @@ namespace wssDigiDoc
         //requires System.Web.Services
         protected string strErrorSoap(string op, ref System.Web.Services.Protocols.SoapException se)
         {
-            // The message holds <br/> tags, so it is meant to be shown as HTML. se.Detail must not
-            // be null.
+            // The message holds <br/> tags, so it is meant to be shown as HTML. A fault may come
+            // without a detail element.
             string strError = "Signature operation failed, WebService error<br/>" +
                 "Failing operation was '" + op +
-                "'<br/>Exception message: <br/>" + se.Detail.InnerText + ":" +
+                "'<br/>Exception message: <br/>" + (se.Detail != null ? se.Detail.InnerText : "") + ":" +
                 se.Message;
             if (se.InnerException != null)
             {

@@ -90,7 +90,9 @@ namespace wssDigiDoc
         {
             spServer = SPControl.GetContextSite(Context);
             // getBool may write to the feature properties even on a plain GET, so updates must be
-            // allowed.
+            // allowed. That skips SharePoint's own form digest check, so a postback checks it here.
+            if (IsPostBack)
+                SPUtility.ValidateFormDigest();
             spServer.AllowUnsafeUpdates=true;
             
             // The "saved" text is added here, before the click handler runs. ShowAndLogError

@@ -2,6 +2,7 @@
 using System;
 using System.Web;
 using System.Web.UI;
+using Microsoft.SharePoint.Utilities;
 
 namespace Microsoft.SharePoint.WebControls
 {
@@ -55,6 +56,15 @@ namespace Microsoft.SharePoint.WebControls
         protected override void Render(HtmlTextWriter writer)
         {
             writer.Write("<script language=\"" + Language + "\" type=\"text/javascript\" src=\"/_layouts/" + Name + "\"></script>");
+        }
+    }
+
+    /// <summary>The form digest, a hidden input that SPUtility.ValidateFormDigest checks.</summary>
+    public class FormDigest : Control
+    {
+        protected override void Render(HtmlTextWriter writer)
+        {
+            writer.Write("<input type=\"hidden\" name=\"__REQUESTDIGEST\" value=\"" + SPUtility.FormDigestValue + "\" />");
         }
     }
 

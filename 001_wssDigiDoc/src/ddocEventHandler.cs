@@ -74,8 +74,8 @@ namespace wssDigiDoc
                 dbg("getting site field." + fName);
                 
                 
-                // The using block disposes the ParentWeb taken from the item.
-                using (SPWeb web = spFile.Item.ParentList.ParentWeb)
+                // The ParentWeb belongs to the item's list, so it stays open.
+                SPWeb web = spFile.Item.ParentList.ParentWeb;
                 {
                     if (!web.Fields.ContainsField(fName)) { return; }
                     SPField sfield = web.Fields.GetField(fName);
@@ -153,6 +153,7 @@ namespace wssDigiDoc
         /// </summary>
         private bool updateDDocFields(ref SPListItem item)
         {
+            Stream strm = null;
             try
             {
                 if (item.File == null)
@@ -171,7 +172,7 @@ namespace wssDigiDoc
 
                 string outResult = "";
                 SignedDocInfo outSignedDocInfo;
-                Stream strm = file.OpenBinaryStream();
+                strm = file.OpenBinaryStream();
                 // Only hash codes are sent; the session is closed right after, as only the
                 // signature info is used.
                 outResult = svc().StartSession("",
@@ -241,6 +242,8 @@ namespace wssDigiDoc
             }
             catch (Exception ex)
             {
+                if (strm != null)
+                    strm.Close();
                 if (writer != null)
                 {
                     dbg("exception occured");
@@ -310,7 +313,8 @@ namespace wssDigiDoc
             SPList list; SPListItem item;
             SPWeb contextWeb = properties.OpenWeb();
             SPSite contextSite = contextWeb.Site;
-            
+            try
+            {
             getsettings(ref contextSite);
             openLog("ItemUpdated");
             dbg("props :" + fnull(properties.SiteId) +" "+ fnull(properties.ListId) + " " + fnull(properties.ListItemId));
@@ -328,13 +332,16 @@ namespace wssDigiDoc
             // SystemUpdate(false) saves without changing modified time, editor or version.
             if (wasupdated)
                 item.SystemUpdate(false);
-
+            }
+            finally
+            {
             // contextSite comes from contextWeb, which was opened here, so both are disposed.
             contextSite.Dispose(); // dispose the site - it was kind of left open before...
             contextWeb.Dispose(); // dispose the web object that was opened
 
             closeLog();
             this.EnableEventFiring();
+            }
         }
 
         public override void ItemAdded(SPItemEventProperties properties)
@@ -343,7 +350,8 @@ namespace wssDigiDoc
             SPList list; SPListItem item;
             SPWeb contextWeb = properties.OpenWeb();
             SPSite contextSite = contextWeb.Site;
-
+            try
+            {
             getsettings(ref contextSite);
 
             openLog("ItemAdded");
@@ -369,8 +377,7 @@ namespace wssDigiDoc
                 {
 			
 					dbg("recollectitemoriginal item is null in itemadded");
-                    // This early return leaves event firing disabled and the web and site
-                    // undisposed.
+                    // The finally below still enables event firing and disposes the web and site.
                     closeLog();
                     return;
 				}
@@ -380,12 +387,15 @@ namespace wssDigiDoc
 
             if (wasupdated && item != null)
                 item.SystemUpdate(false);
-
+            }
+            finally
+            {
             contextSite.Dispose(); // dispose the site - it was kind of left open before...
             contextWeb.Dispose(); // dispose the web object that was opened
 
             closeLog();
             this.EnableEventFiring();
+            }
         }
 
         public override void ItemAdding(SPItemEventProperties properties)

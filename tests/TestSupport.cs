@@ -11,6 +11,10 @@ using Microsoft.SharePoint.Administration;
 using Microsoft.SharePoint.Utilities;
 using wssDigiDoc.Example;
 
+// Test classes run one at a time: each activates the feature, and two activations at once on an
+// empty event log race to create its event sources.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace wssDigiDoc.Tests
 {
     static class TestSupport

@@ -73,11 +73,16 @@ namespace wssDigiDoc.Tests
             return url;
         }
 
+        static readonly Lazy<string> faultWithoutDetailUrl = new Lazy<string>(StartFaultWithoutDetail);
+
         /// <summary>
-        /// A server on a free loopback port that answers every call with a SOAP fault that has no
-        /// detail element, as SOAP allows.
+        /// A server on a free loopback port, started on first use, that answers every call with a
+        /// SOAP fault that has no detail element, as SOAP allows.
         /// </summary>
-        public static readonly string FaultWithoutDetailUrl = StartFaultWithoutDetail();
+        public static string FaultWithoutDetailUrl
+        {
+            get { return faultWithoutDetailUrl.Value; }
+        }
 
         static string StartFaultWithoutDetail()
         {

@@ -19,11 +19,8 @@ namespace DigiDocServiceStandIn
 
         public SignedDoc(string xml)
         {
-            // A client may write the dd: prefix of DigestType and DigestValue without declaring it.
-            XmlNamespaceManager undeclared = new XmlNamespaceManager(new NameTable());
-            undeclared.AddNamespace("dd", DdocNamespace);
             XmlDocument doc = new XmlDocument { PreserveWhitespace = true, XmlResolver = null };
-            doc.Load(new XmlTextReader(xml, XmlNodeType.Document, new XmlParserContext(null, undeclared, null, XmlSpace.None)));
+            doc.LoadXml(xml);
             XmlElement root = doc.DocumentElement;
             if (root.LocalName != "SignedDoc" || root.NamespaceURI != DdocNamespace)
                 throw new FaultException("Not a DDOC 1.3 SignedDoc");
@@ -43,7 +40,7 @@ namespace DigiDocServiceStandIn
             {
                 writer.WriteStartElement("DataFileInfo");
                 foreach (string name in new[] { "Id", "Filename", "MimeType", "ContentType", "Size", "DigestType", "DigestValue" })
-                    writer.WriteElementString(name, Attribute(dataFile, name));
+                    writer.WriteElementString(name, dataFile.GetAttribute(name));
                 writer.WriteEndElement();
             }
             foreach (XmlElement signature in signatures)
@@ -81,7 +78,7 @@ namespace DigiDocServiceStandIn
             {
                 string uri = ((XmlElement)reference).GetAttribute("URI");
                 XmlElement dataFile = dataFiles.Find(d => "#" + d.GetAttribute("Id") == uri);
-                if (dataFile != null && Descendant(reference, "DigestValue").InnerText.Trim() != Attribute(dataFile, "DigestValue"))
+                if (dataFile != null && Descendant(reference, "DigestValue").InnerText.Trim() != dataFile.GetAttribute("DigestValue"))
                     return false;
             }
             RSAPKCS1SignatureDeformatter deformatter = new RSAPKCS1SignatureDeformatter(certificate.PublicKey.Key);
@@ -111,16 +108,6 @@ namespace DigiDocServiceStandIn
             MemoryStream canonical = new MemoryStream();
             ((Stream)transform.GetOutput(typeof(Stream))).CopyTo(canonical);
             return canonical.ToArray();
-        }
-
-        static string Attribute(XmlElement element, string localName)
-        {
-            foreach (XmlAttribute attribute in element.Attributes)
-            {
-                if (attribute.LocalName == localName)
-                    return attribute.Value;
-            }
-            return "";
         }
 
         static XmlElement Descendant(XmlNode node, string localName)

@@ -47,14 +47,12 @@ namespace wssDigiDoc
 
             string ret = String.Empty;
 
-            IntPtr suggestPtr = IntPtr.Zero;
-            IntPtr filePtr = IntPtr.Zero;
             IntPtr outPtr = IntPtr.Zero;
 
             if (mimeProposed != null && mimeProposed.Length > 0)
                 ret = mimeProposed;
 
-            int ret2 = FindMimeFromData(
+            int hresult = FindMimeFromData(
                             IntPtr.Zero,
                             null,
                             dataBytes,
@@ -67,7 +65,7 @@ namespace wssDigiDoc
 
             // Zero is success for FindMimeFromData. A non-zero result or a null pointer falls back
             // to the proposed type. The returned string is the caller's to free.
-            if (ret2 == 0 && outPtr != IntPtr.Zero)
+            if (hresult == 0 && outPtr != IntPtr.Zero)
             {
                 ret = Marshal.PtrToStringUni(outPtr);
                 Marshal.FreeCoTaskMem(outPtr);

@@ -39,14 +39,13 @@ namespace wssDigiDoc
             lbDocUrl.Text = spFile.ServerRelativeUrl;
             try
             {
-                bool startSession = false;
-                int ret = -1;
-                String sig_id = "";
+                bool holdSession = false;
+                int sesscode;
                 //revert to manually signed version
                 doRevert();
                 SignedDocInfo sdi;
-                sig_id = svc().StartSession("", DdocUtils.removeData(spFile.OpenBinaryStream()),
-                    startSession, null, out ret, out sdi);
+                svc().StartSession("", DdocUtils.removeData(spFile.OpenBinaryStream()),
+                    holdSession, null, out sesscode, out sdi);
                 rptDocuments.DataSource = sdi.DataFileInfo;
                 rptDocuments.DataBind();
                 rptSignature.DataSource = sdi.SignatureInfo;

@@ -91,8 +91,6 @@ namespace wssDigiDoc
 
             SPField field = fields.GetField(fName);
 
-            object fieldVal = null;
-
         // Fields are matched by display title, so renamed columns are looked up by their new
         // title.
         if (!item.Fields.ContainsField(field.Title))
@@ -104,7 +102,7 @@ namespace wssDigiDoc
         SPField field2 = item.Fields.GetField(field.Title);
 
         // update fields and edit values of list item
-        item[field2.Title] = val == null ? fieldVal : val;
+        item[field2.Title] = val;
     }
 
         private void openLog(string firstLine)
@@ -170,12 +168,11 @@ namespace wssDigiDoc
                     return true;
                 }
 
-                string outResult = "";
                 SignedDocInfo outSignedDocInfo;
                 strm = file.OpenBinaryStream();
                 // Only hash codes are sent; the session is closed right after, as only the
                 // signature info is used.
-                outResult = svc().StartSession("",
+                svc().StartSession("",
                     DdocUtils.removeData(strm),
                     true,
                     null,
@@ -183,7 +180,7 @@ namespace wssDigiDoc
                     out outSignedDocInfo);
                 
                 dbg("session " + sesscode + " started");
-                outResult = svc().CloseSession(sesscode);
+                svc().CloseSession(sesscode);
 
                 bool isSigned = true;
                 strm.Close();

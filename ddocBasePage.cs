@@ -78,7 +78,6 @@ namespace wssDigiDoc
             objOriginalUser = WindowsIdentity.GetCurrent();
             RevertToSelf();
             WindowsIdentity.GetCurrent().Impersonate();
-            WindowsIdentity.GetCurrent().Impersonate();
 
         }
 

@@ -43,7 +43,7 @@ namespace wssDigiDoc
         private const string propname7 = "SaveAsSystemUser";
         
         private const string featureguid = "{2889137A-14BF-422c-B2D8-5E1F41B33480}";
-        private SPSite spServer;
+        private SPSite site;
         
         /// <summary>
         /// Returns null when the feature lookup throws, after logging it; callers that dereference
@@ -55,7 +55,7 @@ namespace wssDigiDoc
             try
             {
                 //this feature definitions
-                f=spServer.Features[new Guid(featureguid)];
+                f=site.Features[new Guid(featureguid)];
             }
             catch (Exception exc)
             {
@@ -88,12 +88,12 @@ namespace wssDigiDoc
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
-            spServer = SPControl.GetContextSite(Context);
+            site = SPControl.GetContextSite(Context);
             // getBool may write to the feature properties even on a plain GET, so updates must be
             // allowed. That skips SharePoint's own form digest check, so a postback checks it here.
             if (IsPostBack)
                 SPUtility.ValidateFormDigest();
-            spServer.AllowUnsafeUpdates=true;
+            site.AllowUnsafeUpdates=true;
             
             // The "saved" text is added here, before the click handler runs. ShowAndLogError
             // overwrites the label, so a failed save shows only the error.

@@ -53,26 +53,26 @@ namespace wssDigiDoc
 
      
 
-        public void LogInformative(string message, params object[] messageParamters)
+        public void LogInformative(string message, params object[] messageParameters)
         {
-            TraceData(TraceEventType.Information, 1, string.Format(message, messageParamters));
+            TraceData(TraceEventType.Information, 1, string.Format(message, messageParameters));
         }
 
-        public void LogError(LoggerEvents eventId, string message, params object[] messageParamters)
+        public void LogError(LoggerEvents eventId, string message, params object[] messageParameters)
         {
-            LogError(eventId, null, message, messageParamters);
+            LogError(eventId, null, message, messageParameters);
         }
 
-        public void LogError(LoggerEvents eventId, Exception exc, string message, params object[] messageParamters)
+        public void LogError(LoggerEvents eventId, Exception exc, string message, params object[] messageParameters)
         {
             // Message is a format string, so literal braces in it must be doubled.
-            string newMssage = string.Format(message, messageParamters);
-            newMssage = eventId.ToString() + " : " + newMssage;
+            string newMessage = string.Format(message, messageParameters);
+            newMessage = eventId.ToString() + " : " + newMessage;
             if (exc != null)
             {
-                newMssage += "\n\n Exception details: \n" + exc.ToString();
+                newMessage += "\n\n Exception details: \n" + exc.ToString();
             }
-            TraceData(TraceEventType.Error, GetAsInt(eventId), newMssage); 
+            TraceData(TraceEventType.Error, GetAsInt(eventId), newMessage); 
         }
         private static Logger _logger;
 
